@@ -5,19 +5,17 @@ using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
-using DreamDataEx.DreamDataForm;
 using HtmlAgilityPack;
-using Uchukamen.Security;
 
 namespace GmlDownloader
 {
     internal class Downloader3
     {
         /// <summary>
-        /// Base address of the download site; the request table below spells out full URLs rather
-        /// than building them from this.
+        /// Base address of the download site, from the GsiDownloadUrl setting; the request table
+        /// below builds each URL from it.
         /// </summary>
-        private const string GsiDownloadUrl = "https://fgd.gsi.go.jp/download/";
+        private static string GsiDownloadUrl => Properties.Settings.Default.GsiDownloadUrl;
         private string _userId;
         private string _password;
         private string _postKey;
@@ -49,14 +47,14 @@ namespace GmlDownloader
             // fills _postKey, which postEnquete sends.
             _requestItems = new List<RequestItem>()
             {
-                new RequestItem(RequestType.GET, "https://fgd.gsi.go.jp/download/menu.php", getMenu, "ダウンロードメニューページ"),
-                new RequestItem(RequestType.POST, "https://fgd.gsi.go.jp/download/mapGis.php?tab=dem", postMapGis, "メッシュ選択ページ"),
-                new RequestItem(RequestType.POST, "https://fgd.gsi.go.jp/download/list.php", postDownloadList, "ダウンロードファイルリストページ"),
-                new RequestItem(RequestType.GET, "https://fgd.gsi.go.jp/download/enquete.php", getEnquete, "ログインページ移動"),
-                new RequestItem(RequestType.POST, "https://fgd.gsi.go.jp/download/login.php",postLogin,"ログイン処理"),
-                new RequestItem(RequestType.POST, "https://fgd.gsi.go.jp/download/enquete.php", postEnquete,"アンケート送信"),
-                new RequestItem(RequestType.POST, "https://fgd.gsi.go.jp/download/dl.php", postDownloadDem,"ダウンロード処理"),
-                new RequestItem(RequestType.GET, "https://fgd.gsi.go.jp/download/LogOut.php", getLogOff,"ログアウト処理"),
+                new RequestItem(RequestType.GET, GsiDownloadUrl + "menu.php", getMenu, "ダウンロードメニューページ"),
+                new RequestItem(RequestType.POST, GsiDownloadUrl + "mapGis.php?tab=dem", postMapGis, "メッシュ選択ページ"),
+                new RequestItem(RequestType.POST, GsiDownloadUrl + "list.php", postDownloadList, "ダウンロードファイルリストページ"),
+                new RequestItem(RequestType.GET, GsiDownloadUrl + "enquete.php", getEnquete, "ログインページ移動"),
+                new RequestItem(RequestType.POST, GsiDownloadUrl + "login.php",postLogin,"ログイン処理"),
+                new RequestItem(RequestType.POST, GsiDownloadUrl + "enquete.php", postEnquete,"アンケート送信"),
+                new RequestItem(RequestType.POST, GsiDownloadUrl + "dl.php", postDownloadDem,"ダウンロード処理"),
+                new RequestItem(RequestType.GET, GsiDownloadUrl + "LogOut.php", getLogOff,"ログアウト処理"),
             };
         }
 
@@ -184,7 +182,7 @@ namespace GmlDownloader
                 IWebProxy proxy = null;
                 // The IE setting reuses the system default proxy, and the credentials below are
                 // then assigned to that shared object.
-                if (ProxySetting.SettingType == NetType.IE)
+                if (ProxySetting.SettingType == ProxySettingType.UseIeSetting)
                 {
                     //IEのプロキシを設定
                     proxy = WebRequest.DefaultWebProxy;
@@ -201,7 +199,7 @@ namespace GmlDownloader
                     var pass = ProxySetting.Password;
                     // The first 8 characters of the decrypted text are dropped before use; a
                     // decrypted value shorter than 8 characters makes Substring throw.
-                    var decPass = PasswordEncoder.Decrypt(pass, "PROXY_PASSWORD_KEY").Substring(8);
+                    var decPass = Encrypt.DecryptString(Convert.ToBase64String(pass), "PROXY_PASSWORD_KEY_PLACEHOLDER").Substring(8);
                     var cred = new NetworkCredential(ProxySetting.UserName, decPass);
                     proxy.Credentials = cred;
                 }
@@ -530,32 +528,30 @@ namespace GmlDownloader
                             // exception is reported as a failed step.
                             var saveFilePath = AppDomain.CurrentDomain.BaseDirectory +
                                                "/Zips/" + param;
-                            // The file is created before the size check, so an empty file with
-                            // this name stays behind when the server sends a short response.
-                            using (var fileStream = File.Create(saveFilePath))
+                            using (var stream = await result.Content.ReadAsStreamAsync())
                             {
-                                using (var stream = await result.Content.ReadAsStreamAsync())
+                                // A body of 100 bytes or fewer is taken to mean the archive
+                                // was not found; anything larger is saved as-is.
+                                if (100 < stream.Length )
                                 {
-                                    // A body of 100 bytes or fewer is taken to mean the archive
-                                    // was not found; anything larger is saved as-is.
-                                    if (100 < stream.Length )
+                                    using (var fileStream = File.Create(saveFilePath))
                                     {
                                         stream.CopyTo(fileStream);
                                         fileStream.Flush();
-                                        return (new RequestResultInfo()
-                                        {
-                                            IsSuccess = result.IsSuccessStatusCode,
-                                            RecieveText = ""
-                                        });
                                     }
-                                    else
+                                    return (new RequestResultInfo()
                                     {
-                                        return (new RequestResultInfo()
-                                        {
-                                            IsSuccess = false,
-                                            RecieveText = param + "が見つかりませんでした。"
-                                        });
-                                    }
+                                        IsSuccess = result.IsSuccessStatusCode,
+                                        RecieveText = ""
+                                    });
+                                }
+                                else
+                                {
+                                    return (new RequestResultInfo()
+                                    {
+                                        IsSuccess = false,
+                                        RecieveText = param + "が見つかりませんでした。"
+                                    });
                                 }
                             }
                         }

@@ -41,7 +41,7 @@ namespace GmlDownloader
             userNameTextbox.Text = ProxySetting.UserName;
 
             if (ProxySetting.Password != null)
-                passwordTextbox.Text = Uchukamen.Security.PasswordEncoder.Decrypt(ProxySetting.Password, "PROXY_PASSWORD_KEY_PLACEHOLDER").Substring(8);
+                passwordTextbox.Text = Encrypt.DecryptString(Convert.ToBase64String(ProxySetting.Password), "PROXY_PASSWORD_KEY_PLACEHOLDER").Substring(8);
             else
                 passwordTextbox.Text = "";
 
@@ -72,7 +72,7 @@ namespace GmlDownloader
             ProxySetting.UserName = userNameTextbox.Text;
 
             //プロテクト文字を追加しておく。
-            ProxySetting.Password = Uchukamen.Security.PasswordEncoder.Encrypt("godaidev" + passwordTextbox.Text, "PROXY_PASSWORD_KEY_PLACEHOLDER");
+            ProxySetting.Password = Convert.FromBase64String(Encrypt.EncryptString("godaidev" + passwordTextbox.Text, "PROXY_PASSWORD_KEY_PLACEHOLDER"));
 
             ProxySetting.WriteToRegistry();
         }

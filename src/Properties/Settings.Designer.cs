@@ -12,5 +12,14 @@ namespace GmlDownloader.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://fgd.gsi.go.jp/download/")]
+        public string GsiDownloadUrl {
+            get {
+                return ((string)(this["GsiDownloadUrl"]));
+            }
+        }
     }
 }
