@@ -35,8 +35,11 @@ namespace PopupControl
             this.content = content;
             host = new ToolStripControlHost(content);
             host.AutoSize = false;
+            host.ControlAlign = ContentAlignment.TopLeft;
             host.Margin = Padding.Empty;
             host.Padding = Padding.Empty;
+            // ホストの既定のフォントで content の大きさが変わらないように
+            host.Font = content.Font;
             Padding = Padding.Empty;
             Items.Add(host);
         }
@@ -55,7 +58,6 @@ namespace PopupControl
         public void Show(Control control, Rectangle area)
         {
             host.Size = content.Size;
-            Size = content.Size;
             Opacity = 0;
             Show(control, new Point(area.Left, area.Bottom));
             Animate(ShowingAnimation, 0, 1);
