@@ -8,7 +8,6 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using Xunit;
 
 // フォーム、レジストリ、ProxySetting の静的な値を共有するので、テストは順に実行する
@@ -53,7 +52,9 @@ namespace GmlDownloader.Tests
         /// </summary>
         public static void ClearSavedSettings()
         {
-            Registry.CurrentUser.DeleteSubKeyTree(@"Software\5dai\" + Application.ProductName, false);
+            var key = RegistryManager.UserAppDataRegistry;
+            foreach (var name in key.GetValueNames())
+                key.DeleteValue(name);
             ProxySetting.ReadFromRegistry();
         }
 
