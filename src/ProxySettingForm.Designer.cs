@@ -82,7 +82,7 @@ namespace GmlDownloader
             // portTextbox
             // 
             this.portTextbox.Location = new System.Drawing.Point(111, 45);
-            this.portTextbox.MaxLength = 4;
+            this.portTextbox.MaxLength = 5;
             this.portTextbox.Name = "portTextbox";
             this.portTextbox.Size = new System.Drawing.Size(38, 19);
             this.portTextbox.TabIndex = 6;

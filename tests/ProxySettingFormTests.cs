@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -24,6 +25,24 @@ namespace GmlDownloader.Tests
                 Assert.True(TestHelper.Find<CheckBox>(form, "hasUserAuthCheckBox").Checked);
                 Assert.Equal("proxyuser", TestHelper.Find<TextBox>(form, "userNameTextbox").Text);
                 Assert.Equal("秘密pass", TestHelper.Find<TextBox>(form, "passwordTextbox").Text);
+            }
+        }
+
+        [Fact]
+        public void PortBoxTakesFiveDigitPort()
+        {
+            TestHelper.ClearSavedSettings();
+            using (var form = new ProxySettingForm())
+            {
+                form.Show();
+                TestHelper.Find<CheckBox>(form, "hasUseProxyCheckBox").Checked = true;
+                TestHelper.Find<RadioButton>(form, "manualSettingRadioButton").Checked = true;
+                var port = TestHelper.Find<TextBox>(form, "portTextbox");
+                // キー入力と同じく、1文字ずつ WM_CHAR を送る
+                var wndProc = typeof(TextBox).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (var c in "10080")
+                    wndProc.Invoke(port, new object[] { Message.Create(port.Handle, 0x0102, (IntPtr)c, IntPtr.Zero) });
+                Assert.Equal("10080", port.Text);
             }
         }
 
