@@ -28,11 +28,15 @@ namespace GmlDownloader
 
         protected override void OnDocumentCompleted(WebBrowserDocumentCompletedEventArgs e)
         {
+            // 前のボディからは外す(同じドキュメントで何度も完了したときに重ならないように)
+            if (body != null)
+                body.MouseEnter -= body_MouseEnter;
             // ドキュメント入れ替え
             body = Document.Body;
-            // Each completed document gets a fresh handler on its own body. Document.Body can be
-            // null, for example for non-HTML content, and this line then throws.
-            body.MouseEnter += body_MouseEnter;
+            // Each completed document gets one handler on its own body. Document.Body is null for
+            // non-HTML content, which then gets none.
+            if (body != null)
+                body.MouseEnter += body_MouseEnter;
 
             // Called after the hook is attached, so DocumentCompleted handlers see a body already
             // wired.
