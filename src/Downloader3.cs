@@ -20,6 +20,14 @@ namespace GmlDownloader
         private string _password;
         private string _postKey;
         /// <summary>
+        /// DownloadMesh が求めるアーカイブ名。ファイルリストの検索でメッシュの種類を選ぶのに使う。
+        /// </summary>
+        private string _dlFileName = "";
+        /// <summary>
+        /// DownloadMesh に渡された保存先フォルダ
+        /// </summary>
+        private string _saveDir;
+        /// <summary>
         /// One container shared by every handler, so cookies from each step carry the session into
         /// the next, even though each step creates and disposes its own handler and client.
         /// </summary>
@@ -89,6 +97,9 @@ namespace GmlDownloader
             {
                 dlFileName = "FG-GML-" + meshCode + "-DEM10B.zip";
             }
+            // ファイルリストの検索と保存で使う
+            _dlFileName = dlFileName;
+            _saveDir = saveDir;
             // Stops at the first failed step, so logout is skipped after a failure.
             foreach (var request in _requestItems)
             {
@@ -114,8 +125,7 @@ namespace GmlDownloader
                     throw new ApplicationException(result.RecieveText);
                 }
             }
-            // Returns only the file name; the file itself is under the Zips folder of the
-            // application base directory.
+            // Returns only the file name; the file itself is in saveDir.
             return (dlFileName);
         }
 
@@ -302,7 +312,8 @@ namespace GmlDownloader
                 using (var client = getHttpClient(handler))
                 {
                     // Search form for the file list. The mesh code goes in mesh2DEM, and the date
-                    // range covers all dates. Among the mesh-type flags, only mesh10_B is set.
+                    // range covers all dates. Among the mesh-type flags, only that of the requested
+                    // archive is set.
                     var cont = new FormUrlEncodedContent(new Dictionary<string, string>
                     {
                         { "data", "0" },
@@ -320,10 +331,10 @@ namespace GmlDownloader
                         { "t10", "0" },
                         { "dem_mesh", "1" },
                         { "tab", "1" },
-                        { "mesh5_A", "0" },
-                        { "mesh5_B", "0" },
+                        { "mesh5_A", _dlFileName.EndsWith("-DEM5A.zip") ? "1" : "0" }, // 5m レーザ測量
+                        { "mesh5_B", _dlFileName.EndsWith("-DEM5B.zip") ? "1" : "0" }, // 5m 写真測量
                         { "mesh10_A", "0" },
-                        { "mesh10_B", "1" }, // 10m
+                        { "mesh10_B", _dlFileName.EndsWith("-DEM10B.zip") ? "1" : "0" }, // 10m
                         { "fromDate", "10000000" },
                         { "untilDate", "99991231" },
                         { "mesh2", "" },
@@ -430,7 +441,7 @@ namespace GmlDownloader
                 {
                     try
                     {
-                        var result = client.GetAsync(url).Result;
+                        using (var result = await client.GetAsync(url))
                         {
                             var text = await result.Content.ReadAsStringAsync();
                             return (new RequestResultInfo()
@@ -498,7 +509,7 @@ namespace GmlDownloader
         }
 
         /// <summary>
-        /// ファイルを実際にダウンロードして実行ディレクトリのZipsフォルダに保存する
+        /// ファイルを実際にダウンロードして保存先フォルダに保存する
         /// </summary>
         /// <param name="url"></param>
         /// <param name="param">保存ファイル名</param>
@@ -524,10 +535,9 @@ namespace GmlDownloader
                         var res = await client.PostAsync(url, cont);
                         using (var result = res)
                         {
-                            // The Zips folder must already exist, or File.Create throws; the
+                            // The save folder must already exist, or File.Create throws; the
                             // exception is reported as a failed step.
-                            var saveFilePath = AppDomain.CurrentDomain.BaseDirectory +
-                                               "/Zips/" + param;
+                            var saveFilePath = Path.Combine(_saveDir, param);
                             using (var stream = await result.Content.ReadAsStreamAsync())
                             {
                                 // A body of 100 bytes or fewer is taken to mean the archive
@@ -582,7 +592,7 @@ namespace GmlDownloader
                 {
                     try
                     {
-                        var result = client.GetAsync(url).Result;
+                        using (var result = await client.GetAsync(url))
                         {
                             var text = await result.Content.ReadAsStringAsync();
                             return (new RequestResultInfo()

@@ -39,6 +39,18 @@ namespace GmlDownloader.Tests
         }
 
         [Fact]
+        public void ArchiveIsSavedInGivenFolder()
+        {
+            using (var site = new GsiSiteProcess())
+            {
+                var bytes = site.AddArchive("FG-GML-5339-DEM10B.zip");
+                var saveDir = Directory.CreateDirectory(Path.Combine(site.Folder, "save")).FullName;
+                TestHelper.DownloadMesh(GsiSiteProcess.Password, "5339", MeshSizeType.Mesh10m, Mesh5mSurveyType.None, saveDir);
+                Assert.Equal(bytes, File.ReadAllBytes(Path.Combine(saveDir, "FG-GML-5339-DEM10B.zip")));
+            }
+        }
+
+        [Fact]
         public void TestExecuteSendsAllEightSteps()
         {
             using (var site = new GsiSiteProcess())

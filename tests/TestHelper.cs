@@ -41,10 +41,10 @@ namespace GmlDownloader.Tests
         /// <summary>
         /// Downloader3 でダウンロードする。フォームのスレッドの同期コンテキストを避けて、別スレッドで待つ。
         /// </summary>
-        public static string DownloadMesh(string password, string meshCode, MeshSizeType meshSize, Mesh5mSurveyType surveyType)
+        public static string DownloadMesh(string password, string meshCode, MeshSizeType meshSize, Mesh5mSurveyType surveyType, string saveDir = null)
         {
             var downloader = new Downloader3(GsiSiteProcess.User, password);
-            return Task.Run(() => downloader.DownloadMesh(meshCode, meshSize, surveyType, MeshDataType.Base, ZipsFolder)).GetAwaiter().GetResult();
+            return Task.Run(() => downloader.DownloadMesh(meshCode, meshSize, surveyType, MeshDataType.Base, saveDir ?? ZipsFolder)).GetAwaiter().GetResult();
         }
 
         /// <summary>

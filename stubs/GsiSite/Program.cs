@@ -10,6 +10,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace GsiSite
 {
@@ -18,6 +19,10 @@ namespace GsiSite
         public bool LoggedIn;
         public string PostKey;
         public bool SurveySent;
+        /// <summary>
+        /// list.php で一覧に出したアーカイブ。dl.php はこの中のものだけを送る。
+        /// </summary>
+        public List<string> Listed = new List<string>();
     }
 
     class Program
@@ -87,8 +92,12 @@ namespace GsiSite
                 case "POST mapGis.php":
                     return Send(response, 200, Html("メッシュ選択"));
                 case "POST list.php":
+                    // チェックされた種類(DEM5A なら mesh5_A)のアーカイブだけを一覧に出す
                     var prefix = "FG-GML-" + Value(form, "mesh2DEM") + "-";
-                    var names = Directory.GetFiles(folder).Select(Path.GetFileName).Where(n => n.StartsWith(prefix));
+                    var names = Directory.GetFiles(folder).Select(Path.GetFileName)
+                        .Where(n => n.StartsWith(prefix) && Value(form, Regex.Replace(n, @"^.*-DEM(\d+)(\w)\.zip$", "mesh$1_$2")) == "1").ToList();
+                    if (session != null)
+                        session.Listed = names;
                     return Send(response, 200, Html(string.Join("", names.Select(n => "<li>" + WebUtility.HtmlEncode(n) + "</li>"))));
                 case "GET enquete.php":
                     return Send(response, 200, Html("<form action=\"login.php\" method=\"post\"><input name=\"user_id\"><input type=\"password\" name=\"user_pw\"></form>"));
@@ -105,7 +114,7 @@ namespace GsiSite
                     return Send(response, 200, Html("アンケートを受け付けました。"));
                 case "POST dl.php":
                     var path = Path.Combine(folder, Path.GetFileName(Value(form, "DLFile0")));
-                    if (session == null || !session.LoggedIn || !session.SurveySent || !File.Exists(path))
+                    if (session == null || !session.LoggedIn || !session.SurveySent || !session.Listed.Contains(Path.GetFileName(path)))
                         return Send(response, 200, "not found");
                     response.ContentType = "application/zip";
                     return Send(response, 200, File.ReadAllBytes(path));
