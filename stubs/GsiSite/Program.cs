@@ -114,7 +114,7 @@ namespace GsiSite
                     return Send(response, 200, Html("アンケートを受け付けました。"));
                 case "POST dl.php":
                     var path = Path.Combine(folder, Path.GetFileName(Value(form, "DLFile0")));
-                    if (session == null || !session.LoggedIn || !session.SurveySent || !session.Listed.Contains(Path.GetFileName(path)))
+                    if (session == null || !session.LoggedIn || !session.SurveySent || !session.Listed.Contains(Path.GetFileName(path)) || !File.Exists(path))
                         return Send(response, 200, "not found");
                     response.ContentType = "application/zip";
                     return Send(response, 200, File.ReadAllBytes(path));
