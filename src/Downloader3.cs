@@ -137,7 +137,7 @@ namespace GmlDownloader
         {
             foreach (var request in _requestItems)
             {
-                var result = await request.Request(request.Url, "");
+                await request.Request(request.Url, "");
                 Task.Delay(request.DelayTimeMsOnComplete).Wait();
             }
         }
@@ -206,12 +206,10 @@ namespace GmlDownloader
                 handler.Proxy = proxy;
                 if (ProxySetting.HasUserAuth)
                 {
-                    var pass = ProxySetting.Password;
                     // The first 8 characters of the decrypted text are dropped before use; a
                     // decrypted value shorter than 8 characters makes Substring throw.
-                    var decPass = Encrypt.DecryptString(Convert.ToBase64String(pass), "PROXY_PASSWORD_KEY_PLACEHOLDER").Substring(8);
-                    var cred = new NetworkCredential(ProxySetting.UserName, decPass);
-                    proxy.Credentials = cred;
+                    var decPass = Encrypt.DecryptString(Convert.ToBase64String(ProxySetting.Password), "PROXY_PASSWORD_KEY_PLACEHOLDER").Substring(8);
+                    proxy.Credentials = new NetworkCredential(ProxySetting.UserName, decPass);
                 }
             }
             return (handler);
@@ -232,8 +230,7 @@ namespace GmlDownloader
                     try
                     {
                         // No status check before the body is read; the status only sets IsSuccess.
-                        var res = await client.GetAsync(url);
-                        using (var result = res)
+                        using (var result = await client.GetAsync(url))
                         {
                             var text = await result.Content.ReadAsStringAsync();
                             return (new RequestResultInfo()
@@ -276,8 +273,7 @@ namespace GmlDownloader
                     });
                     try
                     {
-                        var res = await client.PostAsync(url, cont);
-                        using (var result = res)
+                        using (var result = await client.PostAsync(url, cont))
                         {
                             var text = await result.Content.ReadAsStringAsync();
                             return (new RequestResultInfo()
@@ -352,8 +348,7 @@ namespace GmlDownloader
                     });
                     try
                     {
-                        var res = await client.PostAsync(url, cont);
-                        using (var result = res)
+                        using (var result = await client.PostAsync(url, cont))
                         {
                             var text = await result.Content.ReadAsStringAsync();
                             return (new RequestResultInfo()
@@ -396,8 +391,7 @@ namespace GmlDownloader
                     {
                         // Credentials are sent as plain form fields, so they are protected only if
                         // the connection is HTTPS.
-                        var res = await client.PostAsync(url, cont);
-                        using (var result = res)
+                        using (var result = await client.PostAsync(url, cont))
                         {
                             var text = await result.Content.ReadAsStringAsync();
                             var doc = new HtmlDocument();
@@ -485,8 +479,7 @@ namespace GmlDownloader
                     });
                     try
                     {
-                        var res = await client.PostAsync(url, cont);
-                        using (var result = res)
+                        using (var result = await client.PostAsync(url, cont))
                         {
                             var text = await result.Content.ReadAsStringAsync();
                             return (new RequestResultInfo()
@@ -532,8 +525,7 @@ namespace GmlDownloader
                     });
                     try
                     {
-                        var res = await client.PostAsync(url, cont);
-                        using (var result = res)
+                        using (var result = await client.PostAsync(url, cont))
                         {
                             // The save folder must already exist, or File.Create throws; the
                             // exception is reported as a failed step.
