@@ -172,10 +172,10 @@ namespace GmlDownloader
             // The caller owns the handler and must dispose it; this client does not manage the
             // handler's lifetime.
             var client = new HttpClient(handler);
-            var request = client.DefaultRequestHeaders;
-            request.Add("Accept", "text/html, application/xhtml+xml, */*");
-            request.Add("Accept-Language", "ja");
-            request.Connection.Add("keep-alive");
+            var headers = client.DefaultRequestHeaders;
+            headers.Add("Accept", "text/html, application/xhtml+xml, */*");
+            headers.Add("Accept-Language", "ja");
+            headers.Connection.Add("keep-alive");
             return (client);
         }
 
